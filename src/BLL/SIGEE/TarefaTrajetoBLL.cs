@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace BLL.SIGEE
+{
+    /// <summary>
+    /// Route inserts for tasks, with the result reported as "true" or "false".
+    /// </summary>
+    public class TarefaTrajetoBLL
+    {
+        private DAO.SIGEE.TrajetoTarefaDAO tarefaTrajeto;
+
+        public String InserirTrajeto(List<ZenmeNix.DataBase.DTO.ParamDTO> listParams, ZenmeNix.DTO.ConfiguracaoDTO configuracaoDTO)
+        {
+            tarefaTrajeto = new DAO.SIGEE.TrajetoTarefaDAO();
+            return tarefaTrajeto.InserirTrajeto(listParams, configuracaoDTO) == true ? "true" : "false";
+        }
+    }
+}
