@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using ZenmeNix.DataBase;
+using ZenmeNix.DataBase.DTO;
+using ZenmeNix.DTO;
+
+namespace ZenmeNix.DAO
+{
+    public class PedidoVendaDAO
+    {
+        public int RetonarNumPed(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
+        {
+            return Convert.ToInt32(AcessoDados.Escalar("SELECT MAX(NumPed) FROM PedidoVenda WHERE CodEmpr = @CodEmpr", listParams, confDTO));
+        }
+
+        /// <summary>
+        /// Returns the inserted order's NumPed, 0 when the insert fails.
+        /// </summary>
+        public int InserirPedidoVenda(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
+        {
+            return Convert.ToInt32(AcessoDados.Escalar("INSERT INTO PedidoVenda (CodEmpr, NumPed, CodCli, CodCondPgto, CodTes) VALUES (@CodEmpr, @NumPed, @CodCli, @CodCondPgto, @CodTes) RETURNING NumPed", listParams, confDTO));
+        }
+
+        public List<PedidoVendaDTO> ListarPedidosDeVendas(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
+        {
+            return AcessoDados.Filtrar<PedidoVendaDTO>("SELECT * FROM PedidoVenda", listParams, confDTO);
+        }
+    }
+}
