@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Microsoft.Data.Sqlite;
 using Xunit;
 using ZenmeNix.DataBase;
@@ -49,6 +50,14 @@ namespace BackEnd.Tests
         protected object Ler(string sql, params object[] nomesValores)
         {
             return AcessoDados.Escalar(sql, P(nomesValores), conf);
+        }
+
+        /// <summary>
+        /// Runs the call twenty times at once, each on its own thread, and returns the results.
+        /// </summary>
+        protected static R[] AoMesmoTempo<R>(Func<R> chamada)
+        {
+            return Task.WhenAll(Enumerable.Range(0, 20).Select(i => Task.Factory.StartNew(chamada, TaskCreationOptions.LongRunning))).Result;
         }
 
         public void Dispose()

@@ -63,6 +63,10 @@ namespace BackEnd.Tests
             Assert.Equal("Loja C", bll.RetornarCliente(P("@CodEmpr", 1, "@NumCli", 42), conf).NomeCli);
             Assert.Equal(2, bll.RetornarTodosClientes(P("@CodEmpr", 1), conf).Count);
             Assert.Null(bll.RetornarCliente(P("@CodEmpr", 1, "@NumCli", 43), conf));
+
+            // Customers saved at the same time each get their own number.
+            AoMesmoTempo(() => new ClienteBLL().InserirCliente(P("@CodEmpr", 1, "@NomeCli", "Loja", "@CGCCPFCli", System.Guid.NewGuid().ToString(), "@CodFunc", null), new ConfiguracaoDTO()));
+            Assert.Equal(20L, Ler("SELECT COUNT(DISTINCT NumCli) FROM Cliente WHERE CodEmpr = @CodEmpr AND NumCli > @NumCli", "@CodEmpr", 1, "@NumCli", 42));
         }
 
         [Theory]
@@ -141,6 +145,10 @@ namespace BackEnd.Tests
             PedidoVendaDTO pedido = bll.ListarPedidoVenda(P("@CodEmpr", 1, "@NumPed", 119), conf).Single();
             Assert.Equal(5, pedido.CodTes);
             Assert.Equal(3, pedido.CodCli);
+
+            // Orders saved at the same time each get their own number.
+            int[] numeros = AoMesmoTempo(() => new PedidoVendaBLL().InserirPedidoVenda(P("@CodEmpr", 1, "@CodCli", 3, "@CodCondPgto", 1), new ConfiguracaoDTO { CodEmpr = 1 }));
+            Assert.Equal(Enumerable.Range(120, 20), numeros.OrderBy(n => n));
         }
 
         [Fact]
@@ -154,6 +162,11 @@ namespace BackEnd.Tests
             Assert.Equal(5L, Ler("SELECT CodTes FROM PedidoVendaItem WHERE NumPed = @NumPed AND CodProd = @CodProd", "@NumPed", 1, "@CodProd", 7));
             Assert.Equal(7.0, Ler("SELECT SaldoDisp FROM Estoque"));
             Assert.Equal(5.0, Ler("SELECT SaldoReserv FROM Estoque"));
+
+            // Items inserted at the same time each reserve their quantity.
+            AoMesmoTempo(() => new PedidoVendaItemBLL().InserirPedidoVendaItem(P("@CodEmpr", 1, "@NumPed", 1, "@CodProd", 7, "@Qtditem", 1.0), new ConfiguracaoDTO { CodEmpr = 1, PedidoVendaItem = new PedidoVendaItemDTO { CodProd = 7, Qtditem = 1 } }));
+            Assert.Equal(-13.0, Ler("SELECT SaldoDisp FROM Estoque"));
+            Assert.Equal(25.0, Ler("SELECT SaldoReserv FROM Estoque"));
         }
 
         [Fact]

@@ -59,7 +59,8 @@ namespace ZenmeNix.BLL
             if (NomeFunc.Equals(""))
             {
                 // The next customer number is the highest stored number plus one. For example, a
-                // last number of 41 gives 42. It is read and then inserted in two separate calls.
+                // last number of 41 gives 42. The insert takes the next free number if another
+                // customer took it meanwhile.
                 listParams.Add(new ZenmeNix.DataBase.DTO.ParamDTO() { NomeParametro = "@NumCli", ValorParametro = clienteDAO.RetornarUltimoNum(CodEmprParam, confDTO) + 1 });
                 return clienteDAO.InserirCliente(listParams, confDTO);
             }

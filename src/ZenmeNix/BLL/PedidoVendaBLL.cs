@@ -33,7 +33,7 @@ namespace ZenmeNix.BLL
 
             listParamSerieNf.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodEmpr", ValorParametro = confDTO.CodEmpr });
             // The next order number is the last number plus one within the company. For example,
-            // 118 gives 119. Read and insert are separate calls.
+            // 118 gives 119. The insert takes the next free number if another order took it meanwhile.
             codPedido = dao.RetonarNumPed(listParamSerieNf, confDTO) + 1;
             listParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@NumPed", ValorParametro = codPedido });
 

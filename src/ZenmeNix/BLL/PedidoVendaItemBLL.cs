@@ -44,19 +44,15 @@ namespace ZenmeNix.BLL
 
                 // Takes only the first stock row. An empty result throws.
                 ZenmeNix.DTO.EstoqueDTO estoqueDTO = estoqueBll.RetornarDadosEstoqueProduto(listParamEstoquePro, confDTO)[0];
-                // For example, available 10 and reserved 2 with a quantity of 3 give 7 and 5.
+                // The quantity moves in one update, so items inserted at the same time each reserve
+                // theirs. For example, available 10 and reserved 2 with a quantity of 3 give 7 and 5.
                 // Nothing stops available from going below zero.
-                double SaldoDisponivelParam = estoqueDTO.SaldoDisponivel - confDTO.PedidoVendaItem.Qtditem;
-                double SaldoReservadoParam = estoqueDTO.SaldoReservado + confDTO.PedidoVendaItem.Qtditem;
-
-
                 List<ZenmeNix.DataBase.DTO.ParamDTO> listParametros = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
-                listParametros.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@SaldoDisp", ValorParametro = SaldoDisponivelParam });
-                listParametros.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@SaldoReserv", ValorParametro = SaldoReservadoParam });
+                listParametros.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@Qtditem", ValorParametro = confDTO.PedidoVendaItem.Qtditem });
                 // The update is keyed by product alone, with no "@CodEmpr".
                 listParametros.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodProd", ValorParametro = confDTO.PedidoVendaItem.CodProd });
 
-                estoqueBll.AtualizarDadosEstoque(listParametros, confDTO);
+                new ZenmeNix.DAO.EstoqueDAO().ReservarEstoque(listParametros, confDTO);
 
                 // Success depends on confDTO.Erro being empty. Any error text left over from
                 // earlier steps also makes this return false, even though the item is already

@@ -25,9 +25,13 @@ namespace ZenmeNix.DAO
             return Convert.ToInt32(AcessoDados.Escalar("SELECT MAX(NumCli) FROM Cliente WHERE CodEmpr = @CodEmpr", listParams, confDTO));
         }
 
+        /// <summary>
+        /// Inserts the customer under @NumCli, or under the company's next number when another
+        /// customer took @NumCli meanwhile.
+        /// </summary>
         public bool InserirCliente(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
         {
-            return AcessoDados.Executar("INSERT INTO Cliente (CodEmpr, NumCli, NomeCli, CGCCPFCli, CodFunc) VALUES (@CodEmpr, @NumCli, @NomeCli, @CGCCPFCli, @CodFunc)", listParams, confDTO);
+            return AcessoDados.Executar("INSERT INTO Cliente (CodEmpr, NumCli, NomeCli, CGCCPFCli, CodFunc) VALUES (@CodEmpr, (SELECT MAX(IFNULL(MAX(NumCli), 0) + 1, @NumCli) FROM Cliente WHERE CodEmpr = @CodEmpr), @NomeCli, @CGCCPFCli, @CodFunc)", listParams, confDTO);
         }
 
         public bool EditarCliente(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)

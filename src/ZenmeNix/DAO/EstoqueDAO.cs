@@ -16,5 +16,13 @@ namespace ZenmeNix.DAO
         {
             AcessoDados.Executar("UPDATE Estoque SET SaldoDisp = @SaldoDisp, SaldoReserv = @SaldoReserv WHERE CodProd = @CodProd", listParams, confDTO);
         }
+
+        /// <summary>
+        /// Moves @Qtditem of the product from available to reserved in one update.
+        /// </summary>
+        public void ReservarEstoque(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
+        {
+            AcessoDados.Executar("UPDATE Estoque SET SaldoDisp = SaldoDisp - @Qtditem, SaldoReserv = SaldoReserv + @Qtditem WHERE CodProd = @CodProd", listParams, confDTO);
+        }
     }
 }
