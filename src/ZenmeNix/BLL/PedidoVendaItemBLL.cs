@@ -42,7 +42,8 @@ namespace ZenmeNix.BLL
                 prodDTO.CodProd = confDTO.PedidoVendaItem.CodProd;
                 confDTO.Produto = prodDTO;
 
-                // Takes only the first stock row. An empty result throws.
+                // Its balances are not used, as the update below works from the stored ones. An
+                // empty result still throws.
                 ZenmeNix.DTO.EstoqueDTO estoqueDTO = estoqueBll.RetornarDadosEstoqueProduto(listParamEstoquePro, confDTO)[0];
                 // The quantity moves in one update, so items inserted at the same time each reserve
                 // theirs. For example, available 10 and reserved 2 with a quantity of 3 give 7 and 5.
