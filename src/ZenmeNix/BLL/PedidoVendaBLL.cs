@@ -34,7 +34,7 @@ namespace ZenmeNix.BLL
             listParamSerieNf.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodEmpr", ValorParametro = confDTO.CodEmpr });
             // The next order number is the last number plus one within the company. For example,
             // 118 gives 119. The insert takes the next free number if another order took it meanwhile.
-            codPedido = dao.RetonarNumPed(listParamSerieNf, confDTO) + 1;
+            codPedido = dao.RetornarNumPed(listParamSerieNf, confDTO) + 1;
             listParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@NumPed", ValorParametro = codPedido });
 
 

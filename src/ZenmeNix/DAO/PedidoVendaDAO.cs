@@ -8,7 +8,7 @@ namespace ZenmeNix.DAO
 {
     public class PedidoVendaDAO
     {
-        public int RetonarNumPed(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
+        public int RetornarNumPed(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
         {
             return Convert.ToInt32(AcessoDados.Escalar("SELECT MAX(NumPed) FROM PedidoVenda WHERE CodEmpr = @CodEmpr", listParams, confDTO));
         }
