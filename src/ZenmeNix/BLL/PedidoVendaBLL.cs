@@ -18,8 +18,6 @@ namespace ZenmeNix.BLL
             OperacaoBLL operBLL = new OperacaoBLL();
             List<ZenmeNix.DataBase.DTO.ParamDTO> listParamTesPed = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
             List<ZenmeNix.DataBase.DTO.ParamDTO> listParamSerieNf = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
-            int codPedido = 0;
-            int result = 0;
 
             // The operation is always an outgoing ("S") "VENDA" one for the company in confDTO,
             // not in listParam.
@@ -34,14 +32,12 @@ namespace ZenmeNix.BLL
             listParamSerieNf.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodEmpr", ValorParametro = confDTO.CodEmpr });
             // The next order number is the last number plus one within the company. For example,
             // 118 gives 119. The insert takes the next free number if another order took it meanwhile.
-            codPedido = dao.RetornarNumPed(listParamSerieNf, confDTO) + 1;
+            int codPedido = dao.RetornarNumPed(listParamSerieNf, confDTO) + 1;
             listParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@NumPed", ValorParametro = codPedido });
 
 
 
-            result = dao.InserirPedidoVenda(listParam, confDTO);
-
-            return result;
+            return dao.InserirPedidoVenda(listParam, confDTO);
         }
 
         public List<ZenmeNix.DTO.PedidoVendaDTO> ListarPedidoVenda(List<ZenmeNix.DataBase.DTO.ParamDTO> listParam, ZenmeNix.DTO.ConfiguracaoDTO confDTO)
