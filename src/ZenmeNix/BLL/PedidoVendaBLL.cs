@@ -17,7 +17,7 @@ namespace ZenmeNix.BLL
             ZenmeNix.DAO.PedidoVendaDAO dao = new ZenmeNix.DAO.PedidoVendaDAO();
             OperacaoBLL operBLL = new OperacaoBLL();
             List<ZenmeNix.DataBase.DTO.ParamDTO> listParamTesPed = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
-            List<ZenmeNix.DataBase.DTO.ParamDTO> listParamSerieNf = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
+            List<ZenmeNix.DataBase.DTO.ParamDTO> listParamNumPed = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
 
             // The operation is always an outgoing ("S") "VENDA" one for the company in confDTO,
             // not in listParam.
@@ -29,10 +29,10 @@ namespace ZenmeNix.BLL
             listParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodTes", ValorParametro = codTesPed });
 
 
-            listParamSerieNf.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodEmpr", ValorParametro = confDTO.CodEmpr });
+            listParamNumPed.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodEmpr", ValorParametro = confDTO.CodEmpr });
             // The next order number is the last number plus one within the company. For example,
             // 118 gives 119. The insert takes the next free number if another order took it meanwhile.
-            int codPedido = dao.RetornarNumPed(listParamSerieNf, confDTO) + 1;
+            int codPedido = dao.RetornarNumPed(listParamNumPed, confDTO) + 1;
             listParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@NumPed", ValorParametro = codPedido });
 
 
