@@ -133,14 +133,14 @@ namespace ZenmeNix.BLL
             List<ZenmeNix.DataBase.DTO.ParamDTO> ListParam = new List<ZenmeNix.DataBase.DTO.ParamDTO>();
             ListParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CgcCpfCli", ValorParametro = cpfcnpj });
             ListParam.Add(new ZenmeNix.DataBase.DTO.ParamDTO { NomeParametro = "@CodEmpr", ValorParametro = codEmpr }); 
-            var t = this.clienteDAO.RetornarQtdCnpj(ListParam, confDTO);
+            List<ZenmeNix.DTO.ClienteDTO> clientes = this.clienteDAO.RetornarQtdCnpj(ListParam, confDTO);
 
-            if (t.Count > 0)
+            if (clientes.Count > 0)
             {
-                if (t[0].NomeFunc.Equals(""))
+                if (clientes[0].NomeFunc.Equals(""))
                     return "EMPTY";
                 else
-                    return t[0].NomeFunc;
+                    return clientes[0].NomeFunc;
             }
             else
             {
