@@ -8,12 +8,12 @@ namespace BLL.SIGEE
     /// </summary>
     public class TarefaTrajetoBLL
     {
-        private DAO.SIGEE.TrajetoTarefaDAO tarefaTrajeto;
+        private DAO.SIGEE.TrajetoTarefaDAO trajetoTarefaDAO;
 
         public String InserirTrajeto(List<ZenmeNix.DataBase.DTO.ParamDTO> listParams, ZenmeNix.DTO.ConfiguracaoDTO configuracaoDTO)
         {
-            tarefaTrajeto = new DAO.SIGEE.TrajetoTarefaDAO();
-            return tarefaTrajeto.InserirTrajeto(listParams, configuracaoDTO) == true ? "true" : "false";
+            trajetoTarefaDAO = new DAO.SIGEE.TrajetoTarefaDAO();
+            return trajetoTarefaDAO.InserirTrajeto(listParams, configuracaoDTO) == true ? "true" : "false";
         }
     }
 }
