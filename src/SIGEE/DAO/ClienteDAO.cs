@@ -17,9 +17,9 @@ namespace SIGEE.DAO
             return AcessoDados.Executar("UPDATE Cliente SET NomeCli = @NomeCli, CGCCPFCli = @CGCCPFCli WHERE CodCli = @CodCli", listParams, confDTO);
         }
 
-        public List<global::DTO.SIGEE.ClienteDTO> RetornarClientes(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
+        public List<DTO.SIGEE.ClienteDTO> RetornarClientes(List<ParamDTO> listParams, ConfiguracaoDTO confDTO)
         {
-            return AcessoDados.Filtrar<global::DTO.SIGEE.ClienteDTO>("SELECT * FROM Cliente", listParams, confDTO);
+            return AcessoDados.Filtrar<DTO.SIGEE.ClienteDTO>("SELECT * FROM Cliente", listParams, confDTO);
         }
 
         /// <summary>
